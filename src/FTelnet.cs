@@ -33,7 +33,7 @@ namespace telrebex.coletor.intermec
         LED utilLED = null;
         Random random = new Random();
         private string cdUsuario = "";
-        string urlServer = "";
+        static string urlServer = "";
         private bool enter = false;
 
         #endregion
@@ -41,12 +41,12 @@ namespace telrebex.coletor.intermec
         #region rotinas gerais
 
         /// <summary>
-        /// The path is the folder of the calling assembly's CodeBase. ipconfig.txt is stored there.
+        /// The path is the local folder of the calling assembly's CodeBase. ipconfig.txt is stored there.
         /// </summary>
         private string getDirectory()
         {
             string path;
-            path = System.Reflection.Assembly.GetCallingAssembly().GetName().CodeBase;
+            path = new Uri(System.Reflection.Assembly.GetCallingAssembly().GetName().CodeBase).LocalPath;
             path = System.IO.Path.GetDirectoryName(path); 
             return path;
         }
@@ -74,14 +74,16 @@ namespace telrebex.coletor.intermec
         }
        
         /// <summary>
-        /// Opens and closes a TCP connection to port 80. Any exception counts as no connectivity.
+        /// Opens and closes a TCP connection to the host and port of the server address. Any exception
+        /// counts as no connectivity.
         /// </summary>
         public static bool TcpSocketTest() {
                
             bool isTest = false;
             try
             {
-                TcpClient client = new TcpClient("www.app-server.example",80);
+                Uri uri = new Uri(urlServer);
+                TcpClient client = new TcpClient(uri.Host, uri.Port);
                 client.Close();
                 isTest = true;
             }
@@ -103,10 +105,10 @@ namespace telrebex.coletor.intermec
 
         #region Config IP
         public void setIPServer(string urlServer) {
-            this.urlServer = urlServer;
+            FTelnet.urlServer = urlServer;
             try
             {
-                StreamWriter sw = System.IO.File.CreateText(getDirectory() + @"\ipconfig.txt");
+                StreamWriter sw = System.IO.File.CreateText(Path.Combine(getDirectory(), "ipconfig.txt"));
                 sw.Write(urlServer);
                 sw.Close();
             }
@@ -120,7 +122,7 @@ namespace telrebex.coletor.intermec
         {
             try
             {
-                StreamReader sr = System.IO.File.OpenText(getDirectory() + @"\ipconfig.txt");
+                StreamReader sr = System.IO.File.OpenText(Path.Combine(getDirectory(), "ipconfig.txt"));
                 urlServer = sr.ReadToEnd();
                 sr.Close();
             }
@@ -344,7 +346,7 @@ namespace telrebex.coletor.intermec
             catch (Exception ex)
             {
                 // The failure is reported either as no connectivity or as the exception message,
-                // depending on whether the probe to port 80 succeeds.
+                // depending on whether the probe to the server succeeds.
                 if (!TcpSocketTest())
                 {
                     Vibrate();
@@ -565,6 +567,12 @@ namespace telrebex.coletor.intermec
         #region Rotinas para lidar com a impresso
         private void imprimir(string cmdPrint)
         {
+            System.Drawing.Printing.PrintDocument doc = new System.Drawing.Printing.PrintDocument();
+            doc.PrintPage += delegate(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+            {
+                e.Graphics.DrawString(cmdPrint, new Font("Tahoma", 10F), Brushes.Black, e.MarginBounds);
+            };
+            doc.Print();
         }
         #endregion
         
@@ -656,6 +664,7 @@ namespace telrebex.coletor.intermec
             this.lstUI.Name = "lstUI";
             this.lstUI.Size = new System.Drawing.Size(240, 242);
             this.lstUI.TabIndex = 2;
+            this.lstUI.GotFocus += new System.EventHandler(this.lstUI_GotFocus);
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.AutoScroll = true;
