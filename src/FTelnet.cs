@@ -178,9 +178,9 @@ namespace telrebex.coletor.intermec
             string saida = "";
             string color = "";
 
-                    // The entry goes into the query string as typed, and the reply is scanned for
+                    // The entry goes into the query string escaped, and the reply is scanned for
                     // the tagged blocks below.
-                    rsp = getURL("CT.aspx?acao=analisaAcao&cmdIn="+txtLeitura.Text);
+                    rsp = getURL("CT.aspx?acao=analisaAcao&cmdIn="+Uri.EscapeDataString(txtLeitura.Text));
 
                 txtLeitura.Text = "";
 
@@ -330,16 +330,19 @@ namespace telrebex.coletor.intermec
                 req.Method = "GET";
                 #endregion
                 #region pega as respostas do servidor
-                HttpWebResponse response = (HttpWebResponse)req.GetResponse();
-                Stream receiveStream = response.GetResponseStream();
-                StreamReader readStream = new StreamReader(receiveStream);
-                string reponseFromServernt = readStream.ReadToEnd();
-                #endregion
-                #region limpa variaveis
-                readStream.Close();
-                receiveStream.Close();
-                #endregion
-                return reponseFromServernt;
+                // Disposing the response closes it and its stream also when reading throws.
+                using (HttpWebResponse response = (HttpWebResponse)req.GetResponse())
+                {
+                    Stream receiveStream = response.GetResponseStream();
+                    StreamReader readStream = new StreamReader(receiveStream);
+                    string reponseFromServernt = readStream.ReadToEnd();
+                    #endregion
+                    #region limpa variaveis
+                    readStream.Close();
+                    receiveStream.Close();
+                    #endregion
+                    return reponseFromServernt;
+                }
                 #endregion
                 
             }
@@ -464,8 +467,8 @@ namespace telrebex.coletor.intermec
                 }
 
                 // Each pass reads the first <ConexaoMenu> and then cuts the text past its closing
-                // tag. The loop stops when no opening tag remains.
-                do
+                // tag. The loop stops when no opening tag remains, so a reply with none adds no option.
+                while (strCmd.IndexOf("<ConexaoMenu>") != -1)
                 {
                     cdOpcao = strCmd.Substring(strCmd.IndexOf("<cd_Opcao>") + "<cd_Opcao>".Length);
                      cdOpcao = cdOpcao.Substring(0, cdOpcao.IndexOf("</cd_Opcao>"));
@@ -490,7 +493,7 @@ namespace telrebex.coletor.intermec
                         serverCmd.Add(id+"-"+cdOpcao);
                     }
                     
-                } while (strCmd.IndexOf("<ConexaoMenu>") != -1);
+                }
                 
             }
             tela(serverCmd,strInf);

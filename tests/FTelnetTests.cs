@@ -162,6 +162,33 @@ public class FTelnetTests : IDisposable
     }
 
     [Fact]
+    public void MenuVazioMostraATelaSemOpcoes()
+    {
+        // A server that answers every request with an empty menu.
+        HttpListener vazio = new HttpListener();
+        vazio.Prefixes.Add(Endereco(false) + "/");
+        vazio.Start();
+        new Thread(() =>
+        {
+            try
+            {
+                while (true)
+                {
+                    HttpListenerContext ctx = vazio.GetContext();
+                    byte[] corpo = System.Text.Encoding.UTF8.GetBytes("<retorno></retorno>");
+                    ctx.Response.OutputStream.Write(corpo, 0, corpo.Length);
+                    ctx.Response.Close();
+                }
+            }
+            catch (Exception) { }
+        }) { IsBackground = true }.Start();
+        FTelnet f = Abrir();
+        Assert.Empty(Enviar(f, "joao"));
+        Assert.Equal("TelreBex\r\n\r\n\r\n\r\n\r\n\r\n0-Encerrar\r\n", Tela(f).Text);
+        vazio.Close();
+    }
+
+    [Fact]
     public void LeituraRepetidaFicaVermelha()
     {
         Endereco(true);
