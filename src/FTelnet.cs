@@ -335,13 +335,13 @@ namespace telrebex.coletor.intermec
                 {
                     Stream receiveStream = response.GetResponseStream();
                     StreamReader readStream = new StreamReader(receiveStream);
-                    string reponseFromServernt = readStream.ReadToEnd();
+                    string responseFromServer = readStream.ReadToEnd();
                     #endregion
                     #region limpa variaveis
                     readStream.Close();
                     receiveStream.Close();
                     #endregion
-                    return reponseFromServernt;
+                    return responseFromServer;
                 }
                 #endregion
                 
