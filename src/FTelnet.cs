@@ -318,8 +318,6 @@ namespace telrebex.coletor.intermec
 
             try
             {
-                #region solucao1
-                
                 #region seta url
                 Uri myUri = new Uri(fullUrl);
                 #endregion
@@ -343,7 +341,6 @@ namespace telrebex.coletor.intermec
                     #endregion
                     return responseFromServer;
                 }
-                #endregion
                 
             }
             catch (Exception ex)
