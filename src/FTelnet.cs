@@ -602,9 +602,9 @@ namespace telrebex.coletor.intermec
         }
         private void txtLeitura_KeyPress(object sender, KeyPressEventArgs e)
         {
-          // Only Enter (13) submits. Colours go back to green on black before processing, because
+          // Only Enter submits. Colours go back to green on black before processing, because
           // a RED reply changes them.
-          if (e.KeyChar == ((char)13))
+          if (e.KeyChar == (char)Keys.Enter)
             {
                 this.lstUI.BackColor = Color.Black;
                 this.lstUI.ForeColor = Color.Lime;
