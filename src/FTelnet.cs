@@ -375,7 +375,6 @@ namespace telrebex.coletor.intermec
             // Clearing cdUsuario makes the next entry count as the user id.
             cdUsuario = "";
             string rsp = "";
-            string texto = "";
             txtLeitura.Text = "";
 
             // Gera uma chave randomica
@@ -387,8 +386,7 @@ namespace telrebex.coletor.intermec
             // Le a resposta
             if (rsp.Equals("OK"))
             {
-                texto = "TelreBex\r\n\r\nIdentifique-se:\r\n";
-                lstUI.Text = texto;
+                lstUI.Text = "TelreBex\r\n\r\nIdentifique-se:\r\n";
                 txtLeitura.Text = "";
             }
             else 
@@ -445,7 +443,6 @@ namespace telrebex.coletor.intermec
                      </retorno>
                  */
                 string strCmd = "";
-                string strText = "";
 
                 string id = "";
                 string cdOpcao = "";
